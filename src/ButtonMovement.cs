@@ -45,10 +45,9 @@ public class ButtonMovement : MonoBehaviour {
                 Val.y += Screen.height / 2;
             }
         }
-        _thisRECT.anchoredPosition = Val;
         Vector2 pivot = _thisRECT.pivot;
-        // A pivot of exactly 1 sends the element to half the screen size instead of its shifted
-        // position; any other pivot keeps the value just written.
+        // A pivot of exactly 1 sends the element to half the screen size; any other pivot sends
+        // it back to where it was placed, read before the offset is written.
         if (pivot.x==1)
         {
             xval = Screen.width/2;
@@ -65,6 +64,7 @@ public class ButtonMovement : MonoBehaviour {
         {
             yval = _thisRECT.anchoredPosition.y;
         }
+        _thisRECT.anchoredPosition = Val;
         // Local coordinates are used because the target values come from anchoredPosition and
         // screen halves, not world space.
         iTween.MoveTo(gameObject, iTween.Hash("x", xval, "y", yval,"easetype",_easeType, "delay",delay,"time",time,"islocal",true));

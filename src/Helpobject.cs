@@ -91,7 +91,7 @@ public class Helpobject : MonoBehaviour {
 
 	void Callhanuman3()
 	{
-		hanuman4.SetActive(true);
+		hanuman3.SetActive(true);
 		ram5.SetActive(false);
 		Invoke("Callhanuman4", 1.5f);
 	}

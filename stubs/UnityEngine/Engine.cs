@@ -83,9 +83,7 @@ namespace UnityEngine {
 		/// their start.
 		/// </summary>
 		public static void Reset() {
-			foreach (GameObject go in objects.Where(g => g.transform.parent == null).ToList()) {
-				DestroyObject(go);
-			}
+			DestroyObjects(objects.Where(g => g.transform.parent == null).ToList());
 			invocations.Clear();
 			coroutines.Clear();
 			loads.Clear();
@@ -155,25 +153,26 @@ namespace UnityEngine {
 			coroutines.RemoveAll(c => c.owner.gameObject == go);
 		}
 
-		internal static void DestroyObject(GameObject go) {
-			foreach (Transform child in go.transform.children.ToList()) {
-				DestroyObject(child.gameObject);
+		/// <summary>
+		/// Like a scene unload: every object that goes gets OnDisable before any gets OnDestroy.
+		/// </summary>
+		internal static void DestroyObjects(IEnumerable<GameObject> roots) {
+			List<GameObject> doomed = roots.SelectMany(r => r.Subtree()).ToList();
+			doomed.Where(g => g.activeInHierarchy).ToList().ForEach(Deactivate);
+			foreach (GameObject go in doomed) {
+				foreach (Component component in go.components.ToList()) {
+					DestroyComponent(component, false);
+				}
+				go.destroyed = true;
+				objects.Remove(go);
 			}
-			if (go.activeInHierarchy) {
-				Deactivate(go);
-			}
-			foreach (Component component in go.components.ToList()) {
-				DestroyComponent(component);
-			}
-			go.destroyed = true;
-			objects.Remove(go);
-			if (go.transform.parent != null) {
-				go.transform.parent.children.Remove(go.transform);
+			foreach (GameObject root in roots.Where(r => r.transform.parent != null)) {
+				root.transform.parent.children.Remove(root.transform);
 			}
 		}
 
-		internal static void DestroyComponent(Component component) {
-			if (component.gameObject.activeInHierarchy && component is Behaviour && ((Behaviour)component).enabled) {
+		internal static void DestroyComponent(Component component, bool disable) {
+			if (disable && component.gameObject.activeInHierarchy && component is Behaviour && ((Behaviour)component).enabled) {
 				Call(component, "OnDisable");
 			}
 			if (component.awoken) {
@@ -189,9 +188,7 @@ namespace UnityEngine {
 		/// The scene's own objects are not built here.
 		/// </summary>
 		internal static void LoadScene(string sceneName) {
-			foreach (GameObject go in objects.Where(g => g.transform.parent == null && !g.keptOnLoad).ToList()) {
-				DestroyObject(go);
-			}
+			DestroyObjects(objects.Where(g => g.transform.parent == null && !g.keptOnLoad).ToList());
 			SceneManager.activeScene = sceneName;
 			Debug.Log("Loaded scene " + sceneName);
 		}

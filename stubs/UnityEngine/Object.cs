@@ -21,9 +21,9 @@ namespace UnityEngine {
 				return;
 			}
 			if (obj is GameObject) {
-				Engine.DestroyObject((GameObject)obj);
+				Engine.DestroyObjects(new[] { (GameObject)obj });
 			} else {
-				Engine.DestroyComponent((Component)obj);
+				Engine.DestroyComponent((Component)obj, true);
 			}
 		}
 
