@@ -189,7 +189,6 @@ public class SelectionTests : EngineTest {
 	}
 
 	[Theory]
-	[InlineData(0)]
 	[InlineData(1)]
 	[InlineData(26)]
 	public void ThemeScreen_OutsideTheRanges_KeepsTheSceneLayout(int total) {

@@ -13,6 +13,7 @@ namespace Prime31 {
 		}
 
 		public static bool isInterstitalReady() {
+			Debug.Log("AdMob interstitial ready: " + interstitialLoaded);
 			return interstitialLoaded;
 		}
 
