@@ -31,7 +31,7 @@ namespace UnityEngine {
 		public static void Step(float dt) {
 			frame++;
 			foreach (MonoBehaviour behaviour in Running().Where(b => !b.started)) {
-				if (Runs(behaviour) && !behaviour.started) {
+				if (Runs(behaviour)) {
 					behaviour.started = true;
 					Call(behaviour, "Start");
 				}
@@ -58,12 +58,12 @@ namespace UnityEngine {
 				}
 			}
 			foreach (Coroutine routine in coroutines.ToList()) {
-				if (!(routine.wait is WaitForEndOfFrame) && Ready(routine)) {
+				if (coroutines.Contains(routine) && !(routine.wait is WaitForEndOfFrame) && Ready(routine)) {
 					Resume(routine);
 				}
 			}
 			foreach (Coroutine routine in coroutines.ToList()) {
-				if (routine.wait is WaitForEndOfFrame) {
+				if (coroutines.Contains(routine) && routine.wait is WaitForEndOfFrame) {
 					Resume(routine);
 				}
 			}
@@ -205,7 +205,6 @@ namespace UnityEngine {
 
 		static void Resume(Coroutine coroutine) {
 			if (!coroutine.routine.MoveNext()) {
-				coroutine.done = true;
 				coroutines.Remove(coroutine);
 				return;
 			}
@@ -221,9 +220,6 @@ namespace UnityEngine {
 			}
 			if (coroutine.wait is AsyncOperation) {
 				return ((AsyncOperation)coroutine.wait).isDone;
-			}
-			if (coroutine.wait is Coroutine) {
-				return ((Coroutine)coroutine.wait).done;
 			}
 			return frame > coroutine.frame;
 		}

@@ -142,6 +142,5 @@ namespace UnityEngine {
 		internal object wait;
 		internal int frame;
 		internal double until;
-		internal bool done;
 	}
 }
