@@ -139,14 +139,21 @@ namespace UnityEngine {
 				component.awoken = true;
 				Call(component, "Awake");
 			}
-			if (!(component is Behaviour) || ((Behaviour)component).enabled) {
+			if (Enabled(component)) {
 				Call(component, "OnEnable");
 			}
 		}
 
+		/// <summary>
+		/// Components that are not behaviours are always on.
+		/// </summary>
+		static bool Enabled(Component component) {
+			return !(component is Behaviour) || ((Behaviour)component).enabled;
+		}
+
 		internal static void Deactivate(GameObject go) {
 			foreach (Component component in go.components.ToList()) {
-				if (!(component is Behaviour) || ((Behaviour)component).enabled) {
+				if (Enabled(component)) {
 					Call(component, "OnDisable");
 				}
 			}
@@ -172,7 +179,7 @@ namespace UnityEngine {
 		}
 
 		internal static void DestroyComponent(Component component, bool disable) {
-			if (disable && component.gameObject.activeInHierarchy && component is Behaviour && ((Behaviour)component).enabled) {
+			if (disable && component.gameObject.activeInHierarchy && Enabled(component)) {
 				Call(component, "OnDisable");
 			}
 			if (component.awoken) {

@@ -46,7 +46,11 @@ namespace UnityEngine {
 			get { return parentTransform == null ? localPosition : (Vector3)Numerics.Vector3.Transform(localPosition, parentTransform.localToWorld); }
 			set {
 				Numerics.Matrix4x4 toLocal;
-				Numerics.Matrix4x4.Invert(parentTransform == null ? Numerics.Matrix4x4.Identity : parentTransform.localToWorld, out toLocal);
+				if (parentTransform == null) {
+					localPosition = value;
+					return;
+				}
+				Numerics.Matrix4x4.Invert(parentTransform.localToWorld, out toLocal);
 				localPosition = Numerics.Vector3.Transform(value, toLocal);
 			}
 		}
