@@ -163,24 +163,29 @@ public class LevelsLocksCheck : MonoBehaviour
         }
 
         // The layout runs after the locks are set, and both use the same saved total. A total
-        // belonging to another theme still drives the layout. Viewing Forest with a total of 8
-        // centres level3, the same as Forest with 3.
+        // past the selected theme's range focuses its last stage. Viewing Forest with a total of 8
+        // centres level5, the same as Forest with 5.
         NextLevel();
     }
 
     /// <summary>
-    /// Picks one of four fixed layouts from TotalUnlockedLevels alone; SelectedTheme is not read
-    /// here. The enlarged slot is the total's position inside its block of five. Totals 2, 7, 12,
-    /// 17 and 22 centre level2, totals 3, 8, 13, 18 and 23 centre level3, and so on up to level5.
-    /// Some totals match no branch: 1, 6, 11, 16 and 21, anything above 25, and 0 (what PlayerPrefs
-    /// returns for a missing key). For those, every icon keeps the position, scale and active state
-    /// it has in the scene.
+    /// Picks one of four fixed layouts from TotalUnlockedLevels, first lowered to the selected
+    /// theme's last stage when it is past it. The enlarged slot is the total's position inside its
+    /// block of five. Totals 2, 7, 12, 17 and 22 centre level2, totals 3, 8, 13, 18 and 23 centre
+    /// level3, and so on up to level5. Some totals match no branch: 1, 6, 11, 16 and 21, and 0
+    /// (what PlayerPrefs returns for a missing key). For those, every icon keeps the position,
+    /// scale and active state it has in the scene.
     /// </summary>
     void NextLevel()
     {
         // Read again here rather than passed in. It is the same saved value Start used for the
         // locks.
         int TotalUnlockedLevels = PlayerPrefs.GetInt("TotalUnlockedLevels");
+        int SelectedTheme = PlayerPrefs.GetInt("SelectedTheme");
+        if (TotalUnlockedLevels > SelectedTheme * 5)
+        {
+            TotalUnlockedLevels = SelectedTheme * 5;
+        }
 
         // GameObject.Find matches by exact name and only returns active objects. The container
         // must therefore be active and named "Levels" when Start runs. Only its local x is tweened

@@ -80,9 +80,10 @@ public class MenuPageAnims : MonoBehaviour {
 
 	void SetCharScale2()
 	{
-		iTween.ScaleTo(Char1, iTween.Hash("x", 0.5f, "y", 0.5f, "time", 1.5f, "delay", 0.0f, "easetype", iTween.EaseType.linear));	
-		iTween.ScaleTo(Char2, iTween.Hash("x", 0.55f, "y", 0.55f, "time", 1.5f, "delay", 0.0f, "easetype", iTween.EaseType.linear));	
+		iTween.ScaleTo(Char1, iTween.Hash("x", 0.5f, "y", 0.5f, "time", 0.9f, "delay", 0.0f, "easetype", iTween.EaseType.linear));	
+		iTween.ScaleTo(Char2, iTween.Hash("x", 0.55f, "y", 0.55f, "time", 0.9f, "delay", 0.0f, "easetype", iTween.EaseType.linear));	
 
+		// The 0.9 s tweens end as the next step fires, so both characters reach their scale.
 		Invoke("SetCharScale1", 0.9f);
 	}
 

@@ -21,10 +21,13 @@ public class SA_IdFactory {
 		} 
 	}
 	
+	// One generator for every read: a new one per read seeds from the clock on some runtimes, so
+	// reads within the same tick gave the same string.
+	static readonly System.Random random = new System.Random();
+	
 	public static string RandomString {
 		get  {
 			const string chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
-			var random = new System.Random();
 			var result = new string(
 				Enumerable.Repeat(chars, 8)
 				.Select(s => s[random.Next(s.Length)])

@@ -227,14 +227,15 @@ public class SelectionTests : EngineTest {
 	}
 
 	[Fact]
-	public void LevelScreen_LaysOutTheRowFromTheTotalAlone() {
+	public void LevelScreen_PastTheThemesRange_CentresItsLastStage() {
 		GameObject strip;
 		GameObject[] locks, cards;
-		LevelScreen(1, 7, out strip, out locks, out cards);
+		LevelScreen(1, 8, out strip, out locks, out cards);
 		Engine.Run(0.7f);
 		Assert.All(locks, l => Assert.False(l.activeSelf));
-		AssertAt(strip, -65, 0);
-		AssertAt(cards[1], 298, -96);
+		AssertAt(strip, -135, 0);
+		AssertAt(cards[4], 722, -39);
+		Assert.True(cards[4].activeSelf);
 	}
 
 	[Fact]
