@@ -11,7 +11,6 @@ public class ButtonMovement : MonoBehaviour {
     public bool alphaTexture;
     public float delay,time;
     public iTween.EaseType _easeType;
-    private float AddVal;
     private float xval;
     private float yval;
     private RectTransform _thisRECT;

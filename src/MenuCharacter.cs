@@ -16,7 +16,6 @@ public class MenuCharacter : MonoBehaviour {
     void Onjump()
     {
         transform.parent = null;
-        float _posX = transform.position.x;
         iTween.MoveTo(gameObject, iTween.Hash("x",  -2.29f, "y", 30, "z", 16.5f, "time", 0.5f, "easeType", iTween.EaseType.linear));
     }
     void HitParticleOnFlipHit()
