@@ -167,9 +167,6 @@ public class ForMenuAnimations : MonoBehaviour {
     {
         MenuManager._instance._currentPage = Pages.coinStore;
         viewRect.transform.localScale = Vector3.zero;
-        for (int i = 0; i < buttons.Length; i++)
-        {
-        }
     }
     void OnCoinPageReverse()
     {
@@ -177,18 +174,11 @@ public class ForMenuAnimations : MonoBehaviour {
         // that clip play before the page is deactivated.
         bgBoard.GetComponent<Animator>().SetTrigger("Reverse");
         Invoke("After", 0.8f);
-        for (int i = 0; i < buttons.Length; i++)
-        {
-        }
     }
     void OnLevelCompleteCall()
     {
         // Restores normal time in case gameplay was paused or slowed before this page.
         Time.timeScale = 1;
-        for (int i = 0; i < buttons.Length; i++)
-        {
-
-        }
        
     }
     void OnLevelCompleteReverse()
@@ -199,10 +189,6 @@ public class ForMenuAnimations : MonoBehaviour {
     {
         
         bgBoard.gameObject.transform.localScale = Vector3.zero;
-        for (int i = 0; i < buttons.Length; i++)
-        {
-            
-        }
         // The view image is enabled 1.8 seconds later, after the board has had time to appear.
         Invoke("AfterVIew", 1.8f);
     }
@@ -230,16 +216,9 @@ public class ForMenuAnimations : MonoBehaviour {
         // Title starts three times larger and transparent; its shrink and fade are expected from
         // elsewhere.
         title.transform.localScale = new Vector3(3, 3, 1);
-        for (int i = 0; i < buttons.Length; i++)
-        {
-        }
     }
     public void OnMenuPageReverse()
     {
-        for (int i = 0; i < buttons.Length; i++)
-        {
-
-        }
         title.enabled = false;
         
         // Shorter 0.5 second delay here because the menu page runs no board animation.
@@ -255,18 +234,11 @@ public class ForMenuAnimations : MonoBehaviour {
     void OnSettingsPageCall()
     {
         MenuManager._instance._currentPage = Pages.Settings;
-        for (int i = 0; i < buttons.Length; i++)
-        {
-
-        }
     }
     void OnSettingsPageReverse()
     {
         bgBoard.GetComponent<Animator>().SetTrigger("Reverse");
         Invoke("After", 0.8f);
-        for (int i = 0; i < buttons.Length; i++)
-        {
-        }
 
     }
     void ChangeAlphaVal(float val)
@@ -281,34 +253,21 @@ public class ForMenuAnimations : MonoBehaviour {
     {
 
         MenuManager._instance._currentPage = Pages.LevlSelection;
-        for (int i = 0; i < buttons.Length; i++)
-        {
-        }
     }
     void OnLevelSelPageReverse()
     {
         bgBoard.GetComponent<Animator>().SetTrigger("Reverse");
         Invoke("After", 0.8f);
-        for (int i = 0; i < buttons.Length; i++)
-        {
-        }
 
     }
     void OnStorePageCall()
     {
         MenuManager._instance._currentPage = Pages.Store;
-        for (int i = 0; i < buttons.Length; i++)
-        {
-
-        }
     }
     void OnStorePageReverse()
     {
         bgBoard.GetComponent<Animator>().SetTrigger("Reverse");
         Invoke("After", 0.8f);
-        for (int i = 0; i < buttons.Length; i++)
-        {
-        }
     }
     void OnUpgradePageCall()
     {
@@ -320,10 +279,6 @@ public class ForMenuAnimations : MonoBehaviour {
         {
             UpgaradePopUp.gameObject.SetActive(true);
             UpgradePageCount = 0;
-        }
-        for (int i = 0; i < buttons.Length; i++)
-        {
-
         }
         // Bar and title snap to y 0 using the x values saved in OnEnable.
         downBar.transform.localPosition = new Vector2(pos1.x, 0);
@@ -339,10 +294,6 @@ public class ForMenuAnimations : MonoBehaviour {
         void OnThemeSelctionCall()
     {
         MenuManager._instance._currentPage = Pages.ThemeSelection;
-        for (int i = 0; i < buttons.Length; i++)
-        {
-
-        }
         downBar.transform.localPosition = Vector2.zero;
         title.transform.localPosition = Vector2.zero;
     }
@@ -353,8 +304,5 @@ public class ForMenuAnimations : MonoBehaviour {
     {
         bgBoard.GetComponent<Animator>().SetTrigger("Reverse");
         Invoke("After", 0.8f);
-        for (int i = 0; i < buttons.Length; i++)
-        {
-        }
     }
 }
