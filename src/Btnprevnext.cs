@@ -46,34 +46,31 @@ public class Btnprevnext : MonoBehaviour
         // is still running sees an in-between x, matches no branch, and does nothing.
         if (parentObject.transform.localPosition.x == -50)
         {
-            if ((parentObject.transform.localPosition.x == -50))
-            {
-                // Every tween here uses the same 0.5 s time and 0.1 s delay so the strip and all
-                // cards land together; a longer time would widen the window in which presses are
-                // ignored.
-                iTween.MoveTo(parentObject, iTween.Hash("x", -65, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
-                // Step -50 to -65: level2 becomes the centred card. level4 is sent to the same far
-                // position used when it rests off to the right.
-                level1.SetActive(true);
-                level2.SetActive(true);
-                level3.SetActive(true);
+            // Every tween here uses the same 0.5 s time and 0.1 s delay so the strip and all
+            // cards land together; a longer time would widen the window in which presses are
+            // ignored.
+            iTween.MoveTo(parentObject, iTween.Hash("x", -65, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
+            // Step -50 to -65: level2 becomes the centred card. level4 is sent to the same far
+            // position used when it rests off to the right.
+            level1.SetActive(true);
+            level2.SetActive(true);
+            level3.SetActive(true);
 
-                // level5 is hidden here because on this step it is neither centred nor a
-                // neighbour.
-                level5.SetActive(false);
+            // level5 is hidden here because on this step it is neither centred nor a
+            // neighbour.
+            level5.SetActive(false);
 
-                iTween.ScaleTo(level1, iTween.Hash("x", 0.45, "y", 0.45, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
-                iTween.MoveTo(level1, iTween.Hash("x", 17, "y", -280, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.ScaleTo(level1, iTween.Hash("x", 0.45, "y", 0.45, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(level1, iTween.Hash("x", 17, "y", -280, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
 
-                iTween.ScaleTo(level2, iTween.Hash("x", 0.9, "y", 0.9, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
-                iTween.MoveTo(level2, iTween.Hash("x", 298, "y", -96, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.ScaleTo(level2, iTween.Hash("x", 0.9, "y", 0.9, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(level2, iTween.Hash("x", 298, "y", -96, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
 
-                iTween.ScaleTo(level3, iTween.Hash("x", 0.45, "y", 0.45, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
-                iTween.MoveTo(level3, iTween.Hash("x", 602, "y", 36, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.ScaleTo(level3, iTween.Hash("x", 0.45, "y", 0.45, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(level3, iTween.Hash("x", 602, "y", 36, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
 
-                iTween.ScaleTo(level4, iTween.Hash("x", 0.45, "y", 0.45, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
-                iTween.MoveTo(level4, iTween.Hash("x", 1570, "y", 583, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
-            }
+            iTween.ScaleTo(level4, iTween.Hash("x", 0.45, "y", 0.45, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(level4, iTween.Hash("x", 1570, "y", 583, "time", 0.5f, "delay", 0.1f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
         else if (parentObject.transform.localPosition.x == -65)
         {
